@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Act.Dcws;
-using DcwsSampleCalcArea;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -64,19 +63,38 @@ namespace DcwsSampleCalcArea.Tests
         }
 
         /// <summary>
+        /// Answers each dialog that opens from now on with its button for the answer (Mono names
+        /// them in English).
+        /// </summary>
+        private static IDisposable AnswerDialogs(DialogResult answer)
+        {
+            var timer = new System.Windows.Forms.Timer {Interval = 300};
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer.ToString())?.PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// Fills the form for a calculation from a CSV holding the given lines, and clicks 計算.
         /// </summary>
         private string Calc(MainForm form, string[] lines, string password = Password, string adminUrl = AdminUrl)
         {
             var input = Path.Combine(this.dir_, "入力.csv");
+            var output = Path.Combine(this.dir_, "出力.csv");
             File.WriteAllLines(input, lines, ShiftJis);
+            // A failed calculation leaves an empty output file, which would ask to be overwritten.
+            File.Delete(output);
             Get<TextBox>(form, "textBoxUserId").Text = UserId;
             Get<TextBox>(form, "textBoxPassword").Text = password;
             Get<TextBox>(form, "textBoxAdminServerUrl").Text = adminUrl;
             Get<TextBox>(form, "textBoxInputFilePath").Text = input;
-            Get<TextBox>(form, "textBoxOutputFilePath").Text = Path.Combine(this.dir_, "出力.csv");
-            // A failed calculation leaves an empty output file, which would ask to be overwritten.
-            File.Delete(Path.Combine(this.dir_, "出力.csv"));
+            Get<TextBox>(form, "textBoxOutputFilePath").Text = output;
             Click(form, "buttonCalc");
             return Text(form, "textBoxResults");
         }
@@ -125,6 +143,21 @@ namespace DcwsSampleCalcArea.Tests
                 Assert.Contains("指定された " + missingInput + " が存在しません。", Text(form, "textBoxResults"));
                 Assert.Contains("指定された " + missingDir + " が存在しません。", Text(form, "textBoxResults"));
                 Assert.True(Get<Button>(form, "buttonCalc").Enabled);
+
+                var existing = Path.Combine(this.dir_, "out.csv");
+                File.WriteAllText(existing, "kept");
+                Get<TextBox>(form, "textBoxUserId").Text = UserId;
+                Get<TextBox>(form, "textBoxPassword").Text = Password;
+                Get<TextBox>(form, "textBoxAdminServerUrl").Text = AdminUrl;
+                Get<TextBox>(form, "textBoxInputFilePath").Text = existing;
+                Get<TextBox>(form, "textBoxOutputFilePath").Text = existing;
+                using (AnswerDialogs(DialogResult.No))
+                {
+                    Click(form, "buttonCalc");
+                }
+
+                Assert.Contains("指定された " + existing + " は既に存在します。", Text(form, "textBoxResults"));
+                Assert.Equal("kept", File.ReadAllText(existing));
             }
         }
 
@@ -135,7 +168,7 @@ namespace DcwsSampleCalcArea.Tests
             {
                 Get<RadioButton>(form, "radioButtonDist").Checked = true;
                 Get<NumericUpDown>(form, "numericUpDownAreaRange").Value = 5;
-                var results = this.Calc(form, new[] {"1,東京駅,139.767125,35.681236"});
+                var results = this.Calc(form, new[] {"1,\"東京駅,丸の内\",139.767125,35.681236"});
 
                 Assert.Contains("計算用道路データ: 全国道路データ 第2版", results);
                 Assert.Contains("距離計算サーバー: http://127.0.0.1/dcws/dcservice.asmx(127.0.0.1:80)", results);
@@ -248,14 +281,8 @@ namespace DcwsSampleCalcArea.Tests
         public void CancelledFileDialogsKeepThePaths()
         {
             using (var form = Open())
-            using (var timer = new System.Windows.Forms.Timer {Interval = 500})
+            using (AnswerDialogs(DialogResult.Cancel))
             {
-                // Closes whatever dialog is open over the main form, as the user's 取消 would.
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) dialog.Close();
-                };
-                timer.Start();
                 foreach (var name in new[] {"InputFilePath", "OutputFilePath"})
                 {
                     Get<TextBox>(form, "textBox" + name).Text = "/kept.csv";
