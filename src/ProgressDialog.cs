@@ -47,7 +47,7 @@ namespace DcwsSampleCalcArea
         /// <param name="e">イベント引数</param>
         private void ProgressDialog_Shown(object sender, EventArgs e)
         {
-            // The dialog is closed on its own thread once the action has ended, however it ended.
+            // Once the action has ended, however it ended, the dialog is closed on the UI thread.
             Task.Run(this.action_).ContinueWith(task => this.Close(), TaskScheduler.FromCurrentSynchronizationContext());
         }
     }
