@@ -112,8 +112,7 @@ namespace DcwsSampleCalcArea
                 }
 
                 // Only a file with more than one record is rejected here. A file with no records
-                // reaches csvRecords[0] and throws. The bare catch below then returns only the
-                // messages gathered so far.
+                // reaches csvRecords[0] and throws. The last catch below then reports the error.
                 if (csvRecords.Length > 1)
                 {
                     messageInfos.AppendLine("スタート地点は1地点のみ指定可能です。");
@@ -190,8 +189,10 @@ namespace DcwsSampleCalcArea
                 messageInfos.AppendLine("通信エラーが発生しました。");
                 messageInfos.AppendLine(exception.Message);
             }
-            catch
+            catch (Exception exception)
             {
+                messageInfos.AppendLine("エラーが発生しました。");
+                messageInfos.AppendLine(exception.Message);
             }
 
             return messageInfos.ToString();

@@ -57,8 +57,8 @@ namespace DcwsSampleCalcArea
         }
 
         /// <summary>
-        /// Rebuilt from the stored address on every read. The scheme follows SslMode, and any port
-        /// or query in the stored address is dropped.
+        /// Rebuilt from the stored address on every read. The scheme follows SslMode; the port, path
+        /// and query of the stored address are kept.
         /// </summary>
         public string AdminUrl
         {

@@ -52,7 +52,7 @@ namespace DcwsSampleCalcArea
 
             string scheme = sslMode ? "https" : "http";
 
-            return string.Format("{0}://{1}{2}", scheme, uri.Host, uri.AbsolutePath);
+            return string.Format("{0}://{1}{2}", scheme, uri.Authority, uri.PathAndQuery);
         }
     }
 }

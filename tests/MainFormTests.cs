@@ -187,6 +187,7 @@ namespace DcwsSampleCalcArea.Tests
                 (Password: "wrong", AdminUrl, Lines: new[] {"1,a,139.7,35.6"}, Message: "ユーザー情報の取得に失敗しました。"),
                 (Password, AdminUrl, Lines: new[] {"1,a,139.7,35.6", "2,b,139.8,35.7"}, Message: "スタート地点は1地点のみ指定可能です。"),
                 (Password, AdminUrl, Lines: new[] {"1,a,東,35.6"}, Message: "失敗 " + Environment.NewLine + "スタート地点の座標が不正です。"),
+                (Password, AdminUrl, Lines: new string[0], Message: "エラーが発生しました。"),
                 (Password, AdminUrl: "http://127.0.0.1/none/admin.asmx", Lines: new[] {"1,a,139.7,35.6"}, Message: "通信エラーが発生しました。"),
             };
             foreach (var c in cases)
