@@ -243,7 +243,7 @@ namespace DcwsSampleCalcArea
         {
             // The result is the matching entry with the highest NWID. If nothing matches, the
             // result is null, and DoCalc reports that.
-            return nwInfos.Where(nwInfo => Regex.IsMatch(nwInfo.NWID.ToString(), CalcSettings.NWIDPattern))
+            return nwInfos.Where(nwInfo => Regex.IsMatch(nwInfo.NWID.ToString(), pattern))
                 .OrderByDescending(nwInfo => nwInfo.NWID)
                 .FirstOrDefault();
         }
